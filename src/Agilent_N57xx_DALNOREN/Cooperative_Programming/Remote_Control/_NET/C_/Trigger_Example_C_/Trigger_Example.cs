@@ -17,10 +17,10 @@ public class App
 
 
             // Identify the present instrument.
-            String Identity = driver.Identity.InstrumentManufacturer;
+            String Manufacturer = driver.Identity.InstrumentManufacturer;
             String Model = driver.Identity.InstrumentModel;
             String Firmware = driver.Identity.InstrumentFirmwareRevision;
-            System.Windows.Forms.MessageBox.Show(Identity + " " + Model + " " + Firmware, "Connected to:");
+            System.Windows.Forms.MessageBox.Show(Manufacturer + " " + Model + " " + Firmware, "Connected to:");
 
 
             //Configuring the Voltage and Current Levels.
